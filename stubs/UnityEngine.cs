@@ -32,7 +32,7 @@ public class WaitForSeconds { public float seconds; public WaitForSeconds(float 
 public class GameObject
 {
 	public static List<GameObject> all = new();
-	public string name, tag;
+	public string name, tag = "Untagged";
 	public Transform transform = new();
 	public Rigidbody rigidbody = new();
 	public Renderer renderer = new();
