@@ -9,8 +9,7 @@ public class CubeBumper : MonoBehaviour
     {
         if(textures.Length == 0)
          return;       
-        int i = Random.Range(0, textures.Length);
-        renderer.material.mainTexture = textures[i];
+        renderer.material.mainTexture = textures[Random.Range(0, textures.Length)];
     }
     void OnCollisionEnter(Collision Col)
     {

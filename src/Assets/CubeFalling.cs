@@ -11,8 +11,7 @@ public class CubeFalling : MonoBehaviour
     {
         if (textures.Length == 0)
             return;
-        int i = Random.Range(0, textures.Length);
-        renderer.material.mainTexture = textures[i];
+        renderer.material.mainTexture = textures[Random.Range(0, textures.Length)];
     }
 
     void Update()
